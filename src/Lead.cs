@@ -1,0 +1,9 @@
+/*
+ * One collected lead; AppSession keeps them in Results.
+ */
+namespace Obsalin
+{
+  public class Lead
+  {
+  }
+}

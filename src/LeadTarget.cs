@@ -1,0 +1,9 @@
+/*
+ * One target of a collection run; AppSession keeps them in Targets.
+ */
+namespace Obsalin
+{
+  public class LeadTarget
+  {
+  }
+}
